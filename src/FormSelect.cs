@@ -132,8 +132,10 @@ namespace DataRecorder
                         default:
                             break;
                     }
+                    regiKey.Close();
                 }
             }
+            regiVSA.Close();
 
             // Reached when the key exists but no subkey names a supported device. The dialog then
             // cancels, just as when the key is missing.
