@@ -202,7 +202,7 @@ namespace DataRecorder
             this.labelInterface = new System.Windows.Forms.Label();
             this.shinyButtonOK = new Buttons.ShinyButton();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.configuraitonToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.usersManualMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.versionInformationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BottomBoarder = new System.Windows.Forms.PictureBox();
@@ -271,21 +271,21 @@ namespace DataRecorder
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.configuraitonToolStripMenuItem});
+            this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(284, 24);
             this.menuStrip1.TabIndex = 17;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // configuraitonToolStripMenuItem
+            // helpToolStripMenuItem
             // 
-            this.configuraitonToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.usersManualMenuItem,
             this.versionInformationMenuItem});
-            this.configuraitonToolStripMenuItem.Name = "configuraitonToolStripMenuItem";
-            this.configuraitonToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
-            this.configuraitonToolStripMenuItem.Text = "Help";
+            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+            this.helpToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
+            this.helpToolStripMenuItem.Text = "Help";
             // 
             // usersManualMenuItem
             // 
@@ -346,7 +346,7 @@ namespace DataRecorder
         private System.Windows.Forms.Label labelDevice;
         private System.Windows.Forms.Label labelInterface;
         private System.Windows.Forms.MenuStrip menuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem configuraitonToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem usersManualMenuItem;
         private System.Windows.Forms.ToolStripMenuItem versionInformationMenuItem;
         private System.Windows.Forms.PictureBox BottomBoarder;
