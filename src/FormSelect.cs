@@ -205,9 +205,9 @@ namespace DataRecorder
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.usersManualMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.versionInformationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.BottomBoarder = new System.Windows.Forms.PictureBox();
+            this.BottomBorder = new System.Windows.Forms.PictureBox();
             this.menuStrip1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.BottomBoarder)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BottomBorder)).BeginInit();
             this.SuspendLayout();
             // 
             // comboBoxInterface
@@ -301,22 +301,22 @@ namespace DataRecorder
             this.versionInformationMenuItem.Text = "Version Information";
             this.versionInformationMenuItem.Click += new System.EventHandler(this.versionInformationMenuItem_Click);
             // 
-            // BottomBoarder
+            // BottomBorder
             // 
-            this.BottomBoarder.Image = ((System.Drawing.Image)(resources.GetObject("BottomBoarder.Image")));
-            this.BottomBoarder.Location = new System.Drawing.Point(0, 159);
-            this.BottomBoarder.Margin = new System.Windows.Forms.Padding(0);
-            this.BottomBoarder.Name = "BottomBoarder";
-            this.BottomBoarder.Size = new System.Drawing.Size(284, 32);
-            this.BottomBoarder.TabIndex = 18;
-            this.BottomBoarder.TabStop = false;
+            this.BottomBorder.Image = ((System.Drawing.Image)(resources.GetObject("BottomBorder.Image")));
+            this.BottomBorder.Location = new System.Drawing.Point(0, 159);
+            this.BottomBorder.Margin = new System.Windows.Forms.Padding(0);
+            this.BottomBorder.Name = "BottomBorder";
+            this.BottomBorder.Size = new System.Drawing.Size(284, 32);
+            this.BottomBorder.TabIndex = 18;
+            this.BottomBorder.TabStop = false;
             // 
             // FormSelect
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(284, 177);
-            this.Controls.Add(this.BottomBoarder);
+            this.Controls.Add(this.BottomBorder);
             this.Controls.Add(this.labelInterface);
             this.Controls.Add(this.labelDevice);
             this.Controls.Add(this.comboBoxDevice);
@@ -334,7 +334,7 @@ namespace DataRecorder
             this.Load += new System.EventHandler(this.FormSelect_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.BottomBoarder)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BottomBorder)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -349,6 +349,6 @@ namespace DataRecorder
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem usersManualMenuItem;
         private System.Windows.Forms.ToolStripMenuItem versionInformationMenuItem;
-        private System.Windows.Forms.PictureBox BottomBoarder;
+        private System.Windows.Forms.PictureBox BottomBorder;
     }
 }
